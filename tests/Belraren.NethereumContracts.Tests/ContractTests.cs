@@ -212,7 +212,7 @@ namespace Belraren.NethereumContracts.Tests
         {
             var factory = await BelrarenEarlyAccessShipTokenFactoryService.DeployContractAndGetServiceAsync(web3, new BelrarenEarlyAccessShipTokenFactoryDeployment());
             var receipt = await factory.OnERC721ReceivedRequestAndWaitForReceiptAsync(Me, Me, 1, new byte[0]);
-            Assert.Equal(1, (int)receipt.Status.Value);
+            Assert.Equal(1, receipt.Status.Value);
         }
 
         [Fact]
